@@ -1,0 +1,9 @@
+/// <summary>
+/// Video zone kinds; None is the default value 0.
+/// </summary>
+public enum ADCVideoZoneType
+{
+		None,
+		Interstitial,
+		V4VC,
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+namespace ChartboostSDK {
+	public enum CBImpressionError {
+		/// <summary>
+		/// Values are fixed error codes; 7 is not used, so new entries need explicit numbers and
+		/// must not follow the order.
+		/// </summary>
+		Internal = 0,
+        InternetUnavailable = 1,
+        TooManyConnections = 2,
+        WrongOrientation = 3,
+        FirstSessionInterstitialsDisabled = 4,
+        NetworkFailure = 5,
+        NoAdFound = 6,
+        ImpressionAlreadyVisible = 8,
+        NoHostActivity = 9,
+        UserCancellation = 10,
+        InvalidLocation = 11,
+        VideoUnAvailable = 12,
+        VideoIdMissing = 13,
+        ErrorPlayingVideo = 14,
+        InvalidResponse = 15,
+        AssetsDownloadFailure = 16,
+        ErrorCreatingView = 17,
+        ErrorDisplayingView = 18
+	}
+}
