@@ -118,6 +118,7 @@ public class SoomlaEvents : MonoBehaviour
 				StoreEvents.OnItemPurchaseStarted += OnItemPurchaseStarted;
 				StoreEvents.OnItemPurchased += OnItemPurchased;
 				StoreEvents.OnUnexpectedErrorInStore += OnUnexpectedErrorInStore;	  
+				StoreEvents.OnStoreControllerInitialized += OnStoreControllerInitialized;
 		}
 	
 		#endregion
@@ -172,8 +173,7 @@ public class SoomlaEvents : MonoBehaviour
 		}
 
 		/// <summary>
-		/// Logs store setup; Start never attaches it, so it runs only if something else subscribes
-		/// it.
+		/// Logs store setup.
 		/// </summary>
 		public void OnStoreControllerInitialized ()
 		{
